@@ -36,12 +36,12 @@ namespace iTFF.WPF.CP
                     // every code needs a matching client endpoint entry.
                     _amazonLocales = new[]
                                          {
-                                             new AmazonLocale("US", "United States (US)"),
-                                             new AmazonLocale("UK", "United Kingdom (UK)"),
-                                             new AmazonLocale("DE", "Germany (DE)"),
-                                             new AmazonLocale("JP", "Japan (JP)"),
-                                             new AmazonLocale("FR", "France (FR)"),
-                                             new AmazonLocale("CA", "Canada (CA)")
+                                             new AmazonLocale("US", Strings.AmazonLocaleUS),
+                                             new AmazonLocale("UK", Strings.AmazonLocaleUK),
+                                             new AmazonLocale("DE", Strings.AmazonLocaleDE),
+                                             new AmazonLocale("JP", Strings.AmazonLocaleJP),
+                                             new AmazonLocale("FR", Strings.AmazonLocaleFR),
+                                             new AmazonLocale("CA", Strings.AmazonLocaleCA)
                                          };
                 }
 

@@ -1,3 +1,5 @@
+using iTFF.WPF.Properties;
+
 namespace iTFF.WPF.CP
 {
     partial class ControlPanel

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.Threading;
+using iTFF.WPF.Properties;
 
 namespace iTFF.WPF.CP
 {

@@ -4,6 +4,7 @@ using System.Data.SqlServerCe;
 using System.IO;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
+using iTFF.WPF.Properties;
 
 namespace iTFF.WPF.SQLCE {
     class DatabaseUtils {
@@ -51,6 +52,7 @@ namespace iTFF.WPF.SQLCE {
                 command.Connection = connection;
                 connection.Open();
                 transaction = connection.BeginTransaction();
+                command.Transaction = transaction;
                 foreach (string commandString in commands)
                 {
                     try
@@ -71,6 +73,7 @@ namespace iTFF.WPF.SQLCE {
                     }
                 }
 
+                transaction.Commit();
                 return true;
             }
         }

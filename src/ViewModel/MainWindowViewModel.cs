@@ -42,6 +42,7 @@ namespace iTFF.WPF.ViewModel
             // Add order sets tab order, because each add creates its tab through
             // OnWorkspacesChanged.
             this.Workspaces.Add(new ArtworksViewModel());
+            this.Workspaces.Add(new LyricsViewModel());
             this.Workspaces.Add(new PreferencesViewModel());
             // Must run after the adds, since it selects a tab that is created only when its
             // workspace is added.
@@ -280,7 +281,7 @@ namespace iTFF.WPF.ViewModel
                 {
                     _showArtworkCommand = new RelayCommand(param => this.OnShowArtworkCommand(param));
                 }
-                return _notifyIconMouseDoubleClickCommand;
+                return _showArtworkCommand;
             }
         }
 
@@ -292,7 +293,7 @@ namespace iTFF.WPF.ViewModel
                 {
                     _showLyricsCommand = new RelayCommand(param => this.OnShowLyricsCommand(param));
                 }
-                return _notifyIconMouseDoubleClickCommand;
+                return _showLyricsCommand;
             }
         }
 
@@ -304,7 +305,7 @@ namespace iTFF.WPF.ViewModel
                 {
                     _downloadTagsCommand = new RelayCommand(param => this.OnDownloadTagsCommand(param));
                 }
-                return _notifyIconMouseDoubleClickCommand;
+                return _downloadTagsCommand;
             }
         }
 
@@ -316,8 +317,38 @@ namespace iTFF.WPF.ViewModel
                 {
                     _showPreferencesCommand = new RelayCommand(param => this.OnShowPreferencesCommand(param));
                 }
-                return _notifyIconMouseDoubleClickCommand;
+                return _showPreferencesCommand;
             }
+        }
+
+        private void OnShowArtworkCommand(object param)
+        {
+            this.CP.ShowMainWindow();
+            this.SetActiveWorkspace(typeof(ArtworksViewModel));
+        }
+
+        /// <summary>
+        /// Shows the lyrics tab and loads the lyrics of the playing track.
+        /// </summary>
+        private void OnShowLyricsCommand(object param)
+        {
+            this.CP.ShowMainWindow();
+            this.SetActiveWorkspace(typeof(LyricsViewModel));
+            this.Workspaces.OfType<LyricsViewModel>().First().LoadPlayingTrackLyrics();
+        }
+
+        /// <summary>
+        /// Downloads, in the background, the lyrics of the tracks that have none.
+        /// </summary>
+        private void OnDownloadTagsCommand(object param)
+        {
+            this.CP.LyricsControlPanel.DownloadMissingLyrics();
+        }
+
+        private void OnShowPreferencesCommand(object param)
+        {
+            this.CP.ShowMainWindow();
+            this.SetActiveWorkspace(typeof(PreferencesViewModel));
         }
         #endregion
     }

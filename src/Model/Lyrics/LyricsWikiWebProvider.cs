@@ -3,12 +3,17 @@ using iTFF.WPF.LyricWikiService;
 
 namespace iTFF.WPF.Model.Lyrics
 {
-    class LyricsWikiWebProvider
+    class LyricsWikiWebProvider : LyricsWebProvider
     {
+        public override string Name
+        {
+            get { return "LyricWiki"; }
+        }
+
         /// <summary>
         /// Returns null for an empty artist or song, or when the service reports the song missing.
         /// </summary>
-        public LyricsModel FetchLyricsResults(string artist, string song)
+        public override LyricsModel FetchLyricsResults(string artist, string song)
         {
             if (String.IsNullOrEmpty(artist) || String.IsNullOrEmpty(song))
             {

@@ -28,7 +28,7 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders
 
         public string DisplayName
         {
-            get { return "File provider to save lyrics in .xml files in a specified folder"; }
+            get { return Resources.Languages.Strings.FileLocalProviderDisplayName; }
         }
 
         /// <exception cref="System.ApplicationException">If something wrong

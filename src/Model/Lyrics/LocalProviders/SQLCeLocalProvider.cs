@@ -40,7 +40,7 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders
 		{
 			get
 			{
-				return "SQL Server Compact Edition Database";
+				return Strings.SQLCeLocalProviderDisplayName;
 			}
 		}
 

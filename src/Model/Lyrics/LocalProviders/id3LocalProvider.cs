@@ -29,7 +29,7 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders
 
 		public string DisplayName
 		{
-			get { return "id3v2 MP3 Files"; }
+			get { return Resources.Languages.Strings.id3LocalProviderDisplayName; }
 		}
 
 		public LyricsModel GetLyrics(ulong persistentID)

@@ -48,7 +48,7 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders.SQLCe.Queries {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to select L.Track_Id, L.Lyrics from LyricsDB L WHERE L.Artist = @Artist AND L.Album = @Album AND L.Title = @Title.
+        ///   Looks up a localized string similar to SELECT COUNT(*) FROM LyricsDB WHERE TrackPersistentHEX = @TrackPersistentHEX.
         /// </summary>
         internal static string CheckTrackExists {
             get {
@@ -57,7 +57,7 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders.SQLCe.Queries {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to DELETE FROM LyricsDB WHERE Artist = @Artist AND Album = @Album AND Title = @Title.
+        ///   Looks up a localized string similar to DELETE FROM LyricsDB WHERE TrackPersistentHEX = @TrackPersistentHEX.
         /// </summary>
         internal static string DeleteTrack {
             get {
@@ -66,7 +66,7 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders.SQLCe.Queries {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to select L.Track_Id, L.Lyrics from LyricsDB L WHERE L.Artist = @Artist AND L.Album = @Album AND L.Title = @Title.
+        ///   Looks up a localized string similar to SELECT Name, Artist, Album, Lyrics, LyricsWebProviderName FROM LyricsDB WHERE TrackPersistentHEX = @TrackPersistentHEX.
         /// </summary>
         internal static string GetTrackLyrics {
             get {
@@ -75,12 +75,8 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders.SQLCe.Queries {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to INSERT INTO LyricsDB VALUES (
-        ///   @Artist,
-        ///   @Album,
-        ///   @Title,
-        ///   @Lyrics
-        ///).
+        ///   Looks up a localized string similar to INSERT INTO LyricsDB (TrackPersistentHEX, Name, Artist, Album, Lyrics, LyricsWebProviderName)
+        ///VALUES (@TrackPersistentHEX, @Name, @Artist, @Album, @Lyrics, @LyricsWebProviderName).
         /// </summary>
         internal static string InsertTrackLyrics {
             get {
@@ -89,9 +85,9 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders.SQLCe.Queries {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to UPDATE LyricsDB 
-        ///SET Lyrics = @Lyrics
-        ///WHERE Track_Id = @Track_Id.
+        ///   Looks up a localized string similar to UPDATE LyricsDB
+        ///SET Name = @Name, Artist = @Artist, Album = @Album, Lyrics = @Lyrics, LyricsWebProviderName = @LyricsWebProviderName
+        ///WHERE TrackPersistentHEX = @TrackPersistentHEX.
         /// </summary>
         internal static string UpdateTrackLyrics {
             get {
