@@ -27,6 +27,7 @@ namespace StandInServices
         readonly string _address;
         readonly string _dataFolder;
         readonly HttpListener _listener = new HttpListener();
+        int _requestCount;
 
         /// <param name="address">The address to listen on, such as http://127.0.0.1:8731/.</param>
         /// <param name="dataFolder">The folder of the catalogue, images and lyrics.</param>
@@ -60,8 +61,17 @@ namespace StandInServices
             }
         }
 
+        /// <summary>
+        /// How many requests it has answered.
+        /// </summary>
+        public int RequestCount
+        {
+            get { return _requestCount; }
+        }
+
         void Answer(HttpListenerContext context)
         {
+            Interlocked.Increment(ref _requestCount);
             var response = context.Response;
             try
             {
