@@ -163,7 +163,11 @@ namespace iTFF.WPF.CP
             {
                 UnregisterHotKey(hotKey);
             }
-            _source.RemoveHook(WndProc);
+            // At exit the window, and its source, may be gone already.
+            if (!_source.IsDisposed)
+            {
+                _source.RemoveHook(WndProc);
+            }
         }
     }
 }

@@ -163,6 +163,8 @@ namespace iTFF.WPF.ViewModel
         {
             this.IsApplyingArtwork = false;
             this._artworksViewModel.ProgressBarValue = 0;
+            // The apply buttons are enabled again without waiting for the next input.
+            CommandManager.InvalidateRequerySuggested();
 
             if (e.Error != null)
             {
