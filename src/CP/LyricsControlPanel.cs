@@ -156,7 +156,7 @@ namespace iTFF.WPF.CP
                 var providers = ActiveLocalProviders();
                 var itcp = ControlPanel.Instance.iTunesControlPanel;
                 var tracks = itcp.GetSongsWithoutLyrics(
-                    t => !providers.Any(p => p.LyricsExists(itcp.GetObjectPersistentID(t))));
+                    t => providers.Any(p => p.LyricsExists(itcp.GetObjectPersistentID(t))));
 
                 int count = 0;
                 if (tracks != null)

@@ -65,11 +65,11 @@ namespace iTFF.WPF.CP
             {
                 // The player stores ratings as 0 to 100; dividing by 20 gives stars, for example
                 // 80 becomes 4.
-                return !IsiTunesBusy ? _application.CurrentTrack.Rating / 20 : (int?)null;
+                return !IsiTunesBusy && _application.CurrentTrack != null ? _application.CurrentTrack.Rating / 20 : (int?)null;
             }
             set
             {
-                if (!IsiTunesBusy)
+                if (!IsiTunesBusy && _application.CurrentTrack != null)
                 {
                     // Null clears the rating; stars are scaled back up, so 3 becomes 60.
                     _application.CurrentTrack.Rating = (value != null) ? value.Value * 20 : 0;
@@ -483,15 +483,14 @@ namespace iTFF.WPF.CP
         #region Lyrics
 
         /// <summary>
-        /// Tracks are kept when the predicate returns true, so the caller's predicate decides which
-        /// songs are listed.
+        /// Tracks are kept when the predicate returns false, that is when their lyrics don't exist.
         /// </summary>
         public IITFileOrCDTrack[] GetSongsWithoutLyrics(Predicate<IITFileOrCDTrack> lyricsExists)
         {
             return IsiTunesBusy ? null : _application.LibraryPlaylist.Tracks
                     .Cast<IITTrack>()
                     .OfType<IITFileOrCDTrack>()
-                    .Where(t => lyricsExists(t))
+                    .Where(t => !lyricsExists(t))
                     .ToArray();
         }
 

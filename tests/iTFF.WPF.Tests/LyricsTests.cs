@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using iTFF.WPF.Model.Lyrics;
 using Xunit;
 
@@ -52,6 +53,7 @@ namespace iTFF.WPF.Tests
             var stored = new LyricsModel { Artist = "A", Name = "N", Album = "B", Lyrics = "L", iTunesPersistentID = 7 };
 
             Assert.True(fetched.Equals(stored));
+            Assert.Single(new HashSet<LyricsModel> { fetched, stored });
             stored.iTunesPersistentID = 8;
             Assert.False(fetched.Equals(stored));
         }

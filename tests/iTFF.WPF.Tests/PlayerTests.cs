@@ -43,6 +43,10 @@ namespace iTFF.WPF.Tests
         [Fact]
         public void RatingIsStoredInHundredths()
         {
+            // With no track playing there is nothing to rate.
+            Assert.Null(_itcp.SongRate);
+            Assert.Equal(Strings.iTunesCPCannotSetSongRate, Assert.Throws<ApplicationException>(() => _itcp.SongRate = 3).Message);
+
             StandInPlayer.Play(_first);
 
             _itcp.SongRate = 3;
@@ -164,11 +168,11 @@ namespace iTFF.WPF.Tests
         }
 
         [Fact]
-        public void SongsWithoutLyricsKeepWhatThePredicateAccepts()
+        public void SongsWithoutLyricsLeaveOutThoseWhoseLyricsExist()
         {
             _first.Lyrics = "Lanterns on the water";
 
-            var tracks = _itcp.GetSongsWithoutLyrics(t => string.IsNullOrEmpty(t.Lyrics));
+            var tracks = _itcp.GetSongsWithoutLyrics(t => !string.IsNullOrEmpty(t.Lyrics));
 
             Assert.Equal(new[] { "Low Tide" }, tracks.Select(t => t.Name));
         }

@@ -86,7 +86,7 @@ namespace iTFF.WPF.Model.Lyrics
         //Override object.GetHashCode method
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (Artist + Album + Name + Lyrics).GetHashCode() ^ iTunesPersistentID.GetHashCode();
         }
     }
 }

@@ -471,7 +471,7 @@ namespace iTFF.WPF.Resources.Languages {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to The rating cannot be set while iTunes is busy..
+        ///   Looks up a localized string similar to The rating cannot be set while iTunes is busy or plays no track..
         /// </summary>
         public static string iTunesCPCannotSetSongRate {
             get {
