@@ -151,6 +151,7 @@ namespace iTFF.WPF.CP
 
             // perform search using query
             ItemSearchResponse response = client.ItemSearch(itemSearch);
+            client.Close();
 
             // Cancellation is only checked after the blocking search call returns, so a cancelled
             // search still waits for the service.
@@ -269,10 +270,11 @@ namespace iTFF.WPF.CP
                 throw new ArgumentNullException("url");
             }
 
+            string tempDestination = null;
             try
             {
                 // create a temp file, and get the path.
-                string tempDestination = Path.GetTempFileName();
+                tempDestination = Path.GetTempFileName();
 
                 // create webclient to download the file.
                 WebClient webClient = new WebClient();
@@ -285,6 +287,7 @@ namespace iTFF.WPF.CP
             }
             catch (WebException e)
             {
+                File.Delete(tempDestination);
                 throw new ApplicationException(string.Format(Strings.ArtworkCPCannotDownloadImage,
                                                              Environment.NewLine, e.Message));
             }
@@ -331,6 +334,7 @@ namespace iTFF.WPF.CP
             {
                 memoryStream.Write(responseBuffer, 0, bytesRead);
             }
+            response.Close();
 
             // seek the memory stream to the begin and return.
             memoryStream.Seek(0, SeekOrigin.Begin);

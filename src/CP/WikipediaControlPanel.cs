@@ -77,7 +77,7 @@ namespace iTFF.WPF.CP
                 urlHeight = "&iiurlheight=" + height.Value.ToString();
             }
 
-            var url = String.Format(template, "en", imageName, urlWidth, urlHeight);
+            var url = String.Format(template, "en", Uri.EscapeDataString(imageName), urlWidth, urlHeight);
             string response = WebHelper.SubmitRequestAndGetResponse(url);
             if (response != null)
             {                

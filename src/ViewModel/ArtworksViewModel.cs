@@ -330,11 +330,13 @@ namespace iTFF.WPF.ViewModel
 		private void OnSearchBWDoWork(object sender, DoWorkEventArgs e)
 		{
 			// The worker itself is passed along so GetArtworks can look for cancellation while it
-			// runs; this method runs off the UI thread.
-			var artworks = ControlPanel.Instance.ArtworksControlPanel.GetArtworks(this._searchBW, this.SearchText);
+			// runs; this method runs off the UI thread. It is the sender, since a newer search
+			// may already have replaced _searchBW.
+			var worker = (BackgroundWorker)sender;
+			var artworks = ControlPanel.Instance.ArtworksControlPanel.GetArtworks(worker, this.SearchText);
 
 			// Checked after the fetch, so a cancelled search adds nothing to Artworks.
-			if (this._searchBW.CancellationPending)
+			if (worker.CancellationPending)
 			{
 				e.Cancel = true;
 				return;

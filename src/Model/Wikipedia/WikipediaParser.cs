@@ -68,10 +68,10 @@ namespace iTFF.WPF.Model.Wikipedia
         private string _italicReplace = "<Italic>${text}</Italic>";
 
         /// <summary>
-        /// Each match is one non-empty line plus its trailing newlines; blank lines fold into the
-        /// match before them.
+        /// Each match is one non-empty line plus its trailing newlines, or the last line up to the
+        /// end of the text; blank lines fold into the match before them.
         /// </summary>
-        private Regex _paragraphs = new Regex(@"(^\s*(?<content>.+?)\n{1,})", RegexOptions.Multiline);
+        private Regex _paragraphs = new Regex(@"(^\s*(?<content>.+?)(\n{1,}|\z))", RegexOptions.Multiline);
         /// <summary>
         /// Lines already turned into list or heading XAML start with these and are not wrapped
         /// again.
@@ -90,7 +90,8 @@ namespace iTFF.WPF.Model.Wikipedia
             _imagePositions = new Dictionary<string, FigureHorizontalAnchor>{
                 {"left", FigureHorizontalAnchor.ColumnLeft},
                 {"right", FigureHorizontalAnchor.ColumnRight},
-                {"center",FigureHorizontalAnchor.ColumnCenter}
+                {"center",FigureHorizontalAnchor.ColumnCenter},
+                {"none", FigureHorizontalAnchor.ColumnLeft}
             };
 
             _documentReplacements = new Dictionary<string, string>{
@@ -127,6 +128,13 @@ namespace iTFF.WPF.Model.Wikipedia
             content = _linkLang.Replace(content, "");
             content = ParseImages(content, baseURL, results);
 
+            // Runs before the links are written, so '&' in the page text is escaped once; the
+            // links escape the rest of what they splice in.
+            foreach (KeyValuePair<string, string> replacement in this._documentReplacements)
+            {
+                content = content.Replace(replacement.Key, replacement.Value);
+            }
+
             // Links come before bold/italic so text inside a link label still gets styled inside
             // the Hyperlink.
             content = ParseLinks(content, baseURL);
@@ -162,13 +170,6 @@ namespace iTFF.WPF.Model.Wikipedia
                     content = content.Substring(0, match.Index + offset) + newText + content.Substring(match.Index + offset + match.Length);
                     offset += (newText.Length - match.Length);
                 }
-            }
-
-            // Runs last so '&' in the final text is escaped; the XAML is not otherwise escaped
-            // here.
-            foreach (KeyValuePair<string, string> replacement in this._documentReplacements)
-            {
-                content = content.Replace(replacement.Key, replacement.Value);
             }
 
             results.Xaml = content;
@@ -217,9 +218,8 @@ namespace iTFF.WPF.Model.Wikipedia
                         // allows a size to be applied.
                         if (rest.Select(a => a.ToLower()).Intersect(typeValues).Any())
                         {
-                            // Contains here is case-sensitive although the check above lowercases,
-                            // so "Thumb" is stripped but styles nothing.
-                            if (rest.Contains("thumb") || rest.Contains("thumbnail"))
+                            var types = rest.Select(a => a.ToLower());
+                            if (types.Contains("thumb") || types.Contains("thumbnail"))
                             {
                                 paragraph.BorderThickness = new Thickness(1);
                                 paragraph.BorderBrush = Brushes.Gray;
@@ -228,7 +228,7 @@ namespace iTFF.WPF.Model.Wikipedia
                                 isFramed = true;
                                 hasFrame = true;
                             }
-                            else if (rest.Contains("frame"))
+                            else if (types.Contains("frame"))
                             {
                                 paragraph.BorderThickness = new Thickness(1);
                                 paragraph.BorderBrush = Brushes.Gray;
@@ -236,7 +236,7 @@ namespace iTFF.WPF.Model.Wikipedia
                                     (Color)ColorConverter.ConvertFromString("#F9F9F9"));
                                 isFramed = true;
                             }
-                            else if (rest.Contains("border"))
+                            else if (types.Contains("border"))
                             {
                                 paragraph.BorderThickness = new Thickness(1);
                                 paragraph.BorderBrush = Brushes.Gray;
@@ -281,15 +281,15 @@ namespace iTFF.WPF.Model.Wikipedia
                         rest = rest.Where(a => !_linkImageSize.IsMatch(a));
                     }
                     rest = rest.Where(a => !a.ToLower().StartsWith("upright"));
-                    if (rest.Any(a => a.ToLower().StartsWith("link")))
+                    if (rest.Any(a => a.ToLower().StartsWith("link=")))
                     {
-                        var linkParameter = rest.Where(a => a.ToLower().StartsWith("link")).Last();
+                        var linkParameter = rest.Where(a => a.ToLower().StartsWith("link=")).Last();
                         // Splits only on the first '=', so the link value may itself contain '='.
                         var linkValuePair = linkParameter.Split(new char[] { '=' }, 2);
                         var linkValue = linkValuePair[1];
                         var urlEndPart = EncodeLinkEndPart(linkValue);
                         link.NavigateUri = new Uri(baseURL + urlEndPart);
-                        rest = rest.Where(a => !a.ToLower().StartsWith("link"));
+                        rest = rest.Where(a => !a.ToLower().StartsWith("link="));
                     }
                     if (rest.Any())
                     {
@@ -315,7 +315,7 @@ namespace iTFF.WPF.Model.Wikipedia
 
                 // Replaces just this match, then searches after the inserted XAML so the figure's
                 // own text is never rescanned.
-                content = this._linkImage.Replace(content, figureXaml, 1, match.Index);
+                content = this._linkImage.Replace(content, figureXaml.Replace("$", "$$"), 1, match.Index);
                 match = this._linkImage.Match(content,
                     match.Index + figureXaml.Length);
             }
@@ -335,8 +335,8 @@ namespace iTFF.WPF.Model.Wikipedia
                 var link = linkGroup.Success ? linkGroup.Value : textGroup.Value;
                 var textValue = textGroup.Value;
                 var endUrl = EncodeLinkEndPart(link);
-                var linkXml = String.Format(_linkReplace, baseURL + endUrl, textValue);
-                content = _link.Replace(content, linkXml, 1, match.Index);
+                var linkXml = String.Format(_linkReplace, baseURL + endUrl, textValue.Replace("<", "&lt;"));
+                content = _link.Replace(content, linkXml.Replace("$", "$$"), 1, match.Index);
                 match = _link.Match(content, 
                     match.Index + linkXml.Length);
             }
@@ -345,11 +345,15 @@ namespace iTFF.WPF.Model.Wikipedia
         }
 
         /// <summary>
-        /// Only turns spaces into underscores; no other URL escaping is done.
+        /// Turns spaces into underscores, and escapes the characters that can't stand in a XAML
+        /// attribute; no other URL escaping is done.
         /// </summary>
         public string EncodeLinkEndPart(string link) {
             var replacements = new Dictionary<string, string>{
-                {" ", "_"}
+                {" ", "_"},
+                {"\"", "%22"},
+                {"<", "%3C"},
+                {">", "%3E"}
             };
             foreach (KeyValuePair<string, string> replacement in replacements)
             {
