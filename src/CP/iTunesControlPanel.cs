@@ -141,7 +141,7 @@ namespace iTFF.WPF.CP
             get
             {
                 // Null when busy or when there is no current playlist.
-                return !IsiTunesBusy ? (_application.CurrentPlaylist != null ? (bool?)_application.CurrentPlaylist.Shuffle : null) : (bool?)null;
+                return !IsiTunesBusy ? (_application.CurrentPlaylist != null ? (bool?)_application.CurrentPlaylist.Shuffle : null) : null;
             }
             set
             {
@@ -387,12 +387,10 @@ namespace iTFF.WPF.CP
             {
                 return null;
             }
-            Int32 lowId = 0;
             // The truncating casts split the value back into the high and low halves that
             // GetObjectPersistentID packed.
-            lowId = (int)id;
-            Int32 highId;
-            highId = (int)( id>> 32);
+            Int32 lowId = (int)id;
+            Int32 highId = (int)( id>> 32);
             IITTrack neededTrack = _application.LibraryPlaylist.Tracks.get_ItemByPersistentID(highId, lowId);
             return neededTrack;
         }
@@ -518,7 +516,7 @@ namespace iTFF.WPF.CP
             {
                 // Picks the first source of library kind; it is null when busy or when no such
                 // source exists.
-                return !IsiTunesBusy ? _application.Sources.Cast<IITSource>().FirstOrDefault(s => s.Kind == ITSourceKind.ITSourceKindLibrary) : (IITSource)null;
+                return !IsiTunesBusy ? _application.Sources.Cast<IITSource>().FirstOrDefault(s => s.Kind == ITSourceKind.ITSourceKindLibrary) : null;
             }
         }
     }

@@ -238,8 +238,6 @@ namespace iTFF.WPF.ViewModel
 			{
 				// If any one selected, pre-fill the search field with the artist and album
 				this.SearchText = string.Format("{0} {1}", selTracks.First().Artist, selTracks.First().Album);
-
-				iTunesLib.IITTrack firstTrack = selTracks.First();
 			}
 		}
 		#endregion

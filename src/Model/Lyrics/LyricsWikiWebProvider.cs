@@ -21,8 +21,8 @@ namespace iTFF.WPF.Model.Lyrics
             }
 
             LyricWikiPortTypeClient client = new LyricWikiPortTypeClient();
-            var obj = client.checkSongExists(artist, song);
-            if (obj) {
+            var songExists = client.checkSongExists(artist, song);
+            if (songExists) {
                 LyricsResult results = client.getSong(artist, song);
                 return new LyricsModel
                 {

@@ -69,18 +69,18 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders
 
 					if (commDT.Rows.Count > 0)
 					{
-						DataRow mt = commDT.AsEnumerable().First();
+						DataRow row = commDT.AsEnumerable().First();
 
 						// The direct string casts throw on a DBNull column, which then surfaces as
 						// the wrapped ApplicationException.
 						var m = new LyricsModel()
 						{
 							iTunesPersistentID = persistentID,
-							Album = (string) mt["Album"],
-							Artist = (string) mt["Artist"],
-							Name = (string) mt["Name"],
-							Provider = _lcp.GetWebProvider((string)mt["LyricsWebProviderName"]),
-							Lyrics = (string)mt["Lyrics"]
+							Album = (string) row["Album"],
+							Artist = (string) row["Artist"],
+							Name = (string) row["Name"],
+							Provider = _lcp.GetWebProvider((string)row["LyricsWebProviderName"]),
+							Lyrics = (string)row["Lyrics"]
 						};
 
 						return m;
@@ -128,9 +128,9 @@ namespace iTFF.WPF.Model.Lyrics.LocalProviders
 
 					// The value is the affected row count, so removing a track that has no row
 					// returns false rather than failing.
-					var executeReader = comm.ExecuteNonQuery();
+					var deletedRows = comm.ExecuteNonQuery();
 
-					return executeReader > 0;
+					return deletedRows > 0;
 				}
 			}
 			catch (global::System.Exception ex)
